@@ -63,6 +63,8 @@ public partial class TextAdventure : MonoBehaviour{
 		{
 			InputLog = input;
 			StartCoroutine_Auto(Submit());
+			StartCoroutine_Auto(ParseInput());
+			StartCoroutine_Auto(MoveEvents());
 			CompareInput();
 			ClearInput();
 			Event.current.Use();
@@ -301,9 +303,9 @@ public partial class TextAdventure : MonoBehaviour{
 
 public virtual IEnumerator MoveActions() {
 
-for (int k = 1; k < AllMyCharacters.Length; ++k) {
-	if (AllMyCharacters[k].location == Player.location) if (!AllMyCharacters[k].isArmed) {
-		if (AllMyCharacters[k].move0 > 12) AllMyCharacters[k].move0 = 0;
+for (int k = 1; k < AllMyCharacters.Count; ++k) {
+	if (AllMyCharacters[k].location == location) if (!AllMyCharacters[k].isArmed) {
+		if (++AllMyCharacters[k].move0 > 12) AllMyCharacters[k].move0 = 0;
 		if (AllMyCharacters[k].status != string.Empty) {
 			if (AllMyCharacters[k].move0 == 12) {
 				log = AllMyCharacters[k].status;
@@ -312,7 +314,7 @@ for (int k = 1; k < AllMyCharacters.Length; ++k) {
 			}
 		}
 	} else {
-		if (AllMyCharacters[k].move1 > 12) AllMyCharacters[k].move1 = 0;
+		if (++AllMyCharacters[k].move1 > 12) AllMyCharacters[k].move1 = 0;
 		if (AllMyCharacters[k].status != string.Empty) {
 			if (AllMyCharacters[k].move1 == 12) {
 				log = AllMyCharacters[k].status;

@@ -400,7 +400,7 @@ public partial class TextAdventure : UnityEngine.MonoBehaviour
 			{
 				foreach (MyCharacter Character in AllMyCharacters)
 				{
-					if (Character.item_shows == Character.item)
+					if (object.Equals(Character.item_showed, Character.item))
 					{
 						if ((UnityEngine.Random.Range(0, 50) % 2) == 1 && Character.follow != 0)
 						{

@@ -1,21 +1,21 @@
 [System.Serializable]
 public class MyItem
 {
-	public object name;
+	public string name;
 
-	public object name_save;
+	public string name_save;
 
 	public bool removable;
 
-	public object removable_reason;
+	public string removable_reason;
 
-	public object desc;
+	public string desc;
 
-	public object look;
+	public string look;
 
-	public object location;
+	public string location;
 
-	public object original_location;
+	public string original_location;
 
 	public bool openable;
 
@@ -23,13 +23,13 @@ public class MyItem
 
 	public bool read;
 
-	public object read_desc;
+	public string read_desc;
 
 	public int works;
 
 	public int works_original;
 
-	public object worksDesc;
+	public string worksDesc;
 
 	public object key;
 
@@ -41,29 +41,29 @@ public class MyItem
 
 	public int isLocked_Original;
 
-	public object closed;
+	public string closed;
 
-	public object open;
+	public string open;
 
-	public object locked;
+	public string locked;
 
-	public object unlocked;
+	public string unlocked;
 
-	public object status;
+	public string status;
 
-	public object original_status;
+	public string original_status;
 
 	public object Container;
 
-	public object Size;
+	public int Size;
 
 	public object turn;
 
-	public object turn_reason;
+	public string turn_reason;
 
-	public object turn_off;
+	public string turn_off;
 
-	public object turn_on;
+	public string turn_on;
 
 	public int Credits;
 }
@@ -71,29 +71,29 @@ public class MyItem
 [System.Serializable]
 public class MyDoor
 {
-	public object name;
+	public string name;
 
-	public object name_save;
+	public string name_save;
 
-	public object position;
+	public string position;
 
-	public object look;
+	public string look;
 
-	public object location;
+	public string location;
 
-	public object original_location;
+	public string original_location;
 
-	public object status;
+	public string status;
 
-	public object status_original;
+	public string status_original;
 
-	public object open;
+	public string open;
 
-	public object closed;
+	public string closed;
 
-	public object locked;
+	public string locked;
 
-	public object unlocked;
+	public string unlocked;
 
 	public int isOpen;
 
@@ -105,11 +105,11 @@ public class MyDoor
 
 	public string exit;
 
-	public object to;
+	public string to;
 
-	public object openable;
+	public bool openable;
 
-	public object openable_original;
+	public bool openable_original;
 
 	public object lockeable;
 
@@ -125,7 +125,7 @@ public class MyDoor
 [System.Serializable]
 public class Inv
 {
-	public object location;
+	public string location;
 
 	public int count;
 }

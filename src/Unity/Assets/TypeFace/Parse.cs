@@ -1,15 +1,15 @@
 [System.Serializable]
 public class MyPlayer
 {
-	public object look;
+	public string look;
 
-	public object status;
+	public string status;
 
-	public object ducking;
+	public string ducking;
 
-	public object standing;
+	public string standing;
 
-	public object pos;
+	public string pos;
 
 	public int isWired;
 
@@ -23,25 +23,33 @@ public class MyPlayer
 [System.Serializable]
 public class MyCharacter
 {
-	public object name;
+	public string name;
 
-	public object name_save;
+	public string name_save;
 
-	public object look;
+	public string look;
 
-	public object status;
+	public string status;
 
-	public object original_status;
+	public string original_status;
 
 	public int follow;
 
-	public object location;
+	public string location;
 
-	public object original_location;
+	public string original_location;
 
 	public object item;
 
 	public int item_showed;
+
+	public bool force_in_motion;
+
+	public bool isArmed;
+
+	public int move0;
+
+	public int move1;
 
 	public int[] Talk_Int;
 

@@ -1,0 +1,6 @@
+// The fade direction of ChauAudio.
+public enum Chaucito
+{
+	In,
+	Out
+}
