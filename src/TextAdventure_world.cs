@@ -305,10 +305,11 @@ public partial class TextAdventure : MonoBehaviour {
 		door.position = position;
 		door.exit = exit;
 		door.to = to;
-		door.open = open ?? "The " + position + " " + name + " is open. ";
-		door.closed = "The " + position + " " + name + " is closed. ";
-		door.locked = "The " + position + " " + name + " is locked. ";
-		door.unlocked = "The " + position + " " + name + " is unlocked. ";
+		string what = (position == name) ? name : position + " " + name;
+		door.open = open ?? "The " + what + " is open. ";
+		door.closed = "The " + what + " is closed. ";
+		door.locked = "The " + what + " is locked. ";
+		door.unlocked = "The " + what + " is unlocked. ";
 		door.isOpen = door.isOpen_Original = isOpen;
 		door.isLocked = door.isLocked_Original = isLocked;
 		door.openable = door.openable_original = openable;

@@ -51,7 +51,7 @@ namespace UnityEngine
 
 	public class GameObject : Object
 	{
-		public bool active = true;
+		public bool active;
 
 		private readonly List<Component> components = new List<Component>();
 
@@ -68,6 +68,7 @@ namespace UnityEngine
 
 		public virtual void SetActiveRecursively(bool state)
 		{
+			if (state && !active) Scene.shown.Add(name);
 			active = state;
 		}
 
@@ -596,6 +597,7 @@ namespace UnityEngine
 		internal static readonly List<Object> objects = new List<Object>();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		internal static readonly List<string> shown = new List<string>();
 		internal static int frame;
 
 		internal static void Clear()
@@ -604,6 +606,7 @@ namespace UnityEngine
 			objects.Clear();
 			behaviours.Clear();
 			coroutines.Clear();
+			shown.Clear();
 		}
 
 		internal static void RunCoroutines()

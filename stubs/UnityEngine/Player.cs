@@ -19,6 +19,9 @@ namespace ConsolePlayer
 		// The lengths that the scripts read off the placeholders of their clips and animations (seconds).
 		private static readonly Dictionary<string, float> lengths = new Dictionary<string, float> { { "TheAnimation", 70f }, { "Credit4", 10f }, { "EddieFinal", 145f } };
 
+		// The scene objects a scene shows from its start; the others start hidden.
+		private static readonly string[] visible = { "TheAnimation", "Credit1", "CypherLogoBig" };
+
 		private readonly TextWriter output;
 
 		private readonly List<UnityEngine.Event> events = new List<UnityEngine.Event>();
@@ -40,6 +43,7 @@ namespace ConsolePlayer
 			Time.time = 0f;
 			Time.timeScale = 1f;
 			Application.quitting = false;
+			UnityEngine.Screen.SetResolution(1024, 768, true);
 			Load(scene);
 			Frame();
 		}
@@ -76,6 +80,7 @@ namespace ConsolePlayer
 			{
 				GameObject gameObject = new GameObject(name);
 				gameObject.animation.clip.length = Length(name);
+				gameObject.SetActiveRecursively(visible.Contains(name));
 				return gameObject;
 			}
 			if (typeof(Component).IsAssignableFrom(type)) return new GameObject(name).GetComponent(type);
@@ -87,7 +92,7 @@ namespace ConsolePlayer
 				if (asset is AudioClip) ((AudioClip)asset).length = Length(name);
 				return asset;
 			}
-			if (type.IsClass && type.IsSerializable && type.GetConstructor(Type.EmptyTypes) != null) return Activator.CreateInstance(type);
+			if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(Type.EmptyTypes) != null) return Activator.CreateInstance(type);
 			return null;
 		}
 
@@ -139,6 +144,8 @@ namespace ConsolePlayer
 			events.Clear();
 			GUI.shown.Clear();
 			Gui(new UnityEngine.Event { type = EventType.Repaint });
+			foreach (string name in Scene.shown) output.WriteLine("[ " + name + " is shown ]");
+			Scene.shown.Clear();
 			Screen = string.Join("\n", GUI.shown);
 			if (Screen != printed)
 			{
