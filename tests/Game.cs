@@ -12,32 +12,33 @@ public class Game
 
 	public readonly StringWriter output = new StringWriter();
 
-	public static string NewSaveFile()
+	// A new save file for each game, unless the game goes on with the last one (a later run).
+	public Game(string scene = "TextAdventure", bool laterRun = false)
 	{
-		string path = Path.Combine(Path.GetTempPath(), "cypher-tests", Guid.NewGuid() + ".txt");
-		Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", path);
-		return path;
-	}
-
-	public Game(string scene = "TextAdventure", bool newSave = true)
-	{
-		if (newSave) NewSaveFile();
+		if (!laterRun) Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", Path.Combine(Path.GetTempPath(), "cypher-tests", Guid.NewGuid() + ".txt"));
 		Console.SetError(TextWriter.Null);
 		player = new Player(scene, output);
 	}
 
-	public TextAdventure adventure { get { return (TextAdventure)player.script; } }
-
 	public string Screen { get { return player.Screen; } }
 
-	// Sends each line as typed, letting a second pass after each.
+	// Sends each line as typed, letting a second pass after each; returns what the last line printed.
 	public string Play(params string[] lines)
 	{
+		int printed = 0;
 		foreach (string line in lines)
 		{
+			printed = output.GetStringBuilder().Length;
 			player.Send(line);
 			player.Run(1f);
 		}
-		return Screen;
+		return output.ToString().Substring(printed);
+	}
+
+	public static Game InRoomA()
+	{
+		Game game = new Game();
+		game.Play("more", "m", "more", "m");
+		return game;
 	}
 }

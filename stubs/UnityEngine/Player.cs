@@ -56,8 +56,8 @@ namespace ConsolePlayer
 			Application.levelToLoad = null;
 			string name;
 			if (!levels.TryGetValue(level, out name)) name = level;
-			Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null && typeof(MonoBehaviour).IsAssignableFrom(t));
-			if (type == null)
+			Type type = Assembly.Load("Assembly-CSharp").GetType(name);
+			if (type == null || !typeof(MonoBehaviour).IsAssignableFrom(type))
 			{
 				output.WriteLine("[ Level \"" + level + "\" was asked for; this project has no script for it. ]");
 				stopped = true;
