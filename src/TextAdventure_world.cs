@@ -120,6 +120,7 @@ public partial class TextAdventure : MonoBehaviour {
 		sentrygun.removable_reason = "You'd rather keep your hands.";
 		
 		Item(sentrygun2, "sentry gun", "roomNeoSushi9", 20, "The fried sentry gun. Its maintenance panel is closed.", "The fried sentry gun hangs from the wall; its maintenance panel is closed. ");
+		sentrygun2.name_save = "sentry gun panel";
 		sentrygun2.removable = false;
 		sentrygun2.removable_reason = "It is bolted to the wall.";
 		
@@ -196,10 +197,10 @@ public partial class TextAdventure : MonoBehaviour {
 		Door(RoomSubway2_exit2, "RoomSubway2_exit2", "roomSubway2", "wagon", "wagon", "go inside", "roomSubway3", 0, 0, false, "A tube wagon waits with its doors open. ", null);
 		Door(RoomSubway3_exit1, "RoomSubway3_exit1", "roomSubway3", "north", "wagon", "go north", "roomSubway4", 0, 0, false, "The next wagon is to the north. ", null);
 		Door(RoomSubway3_exit2, "RoomSubway3_exit2", "roomSubway3", "south", "wagon", "go south", "roomSubway5", 0, 0, false, "The next wagon is to the south. ", null);
-		Door(RoomSubway3_exit3, "RoomSubway3_exit3", "roomSubway3", "side", "doors", "go outside", "roomSubway6", 1, 0, false, null, null);
+		Door(RoomSubway3_exit3, "RoomSubway3_exit3", "roomSubway3", "wagon", "door", "go outside", "roomSubway6", 1, 0, false, null, null);
 		RoomSubway3_exit3.custom_message = 1;
 		RoomSubway3_exit3.custom_message_desc = "The wagon doors are closed while the tube moves.";
-		Door(RoomSubway3C_exit1, "RoomSubway3C_exit1", "roomSubway3C", "side", "doors", "go outside", "roomSubway6", 0, 0, false, "The wagon doors are open to the Ebisu platform. ", null);
+		Door(RoomSubway3C_exit1, "RoomSubway3C_exit1", "roomSubway3C", "wagon", "door", "go outside", "roomSubway6", 0, 0, false, "The wagon doors are open to the Ebisu platform. ", null);
 		Door(RoomSubway3C_exit2, "RoomSubway3C_exit2", "roomSubway3C", "north", "wagon", "go north", "roomSubway4", 0, 0, false, "The next wagon is to the north. ", null);
 		Door(RoomSubway3C_exit3, "RoomSubway3C_exit3", "roomSubway3C", "south", "wagon", "go south", "roomSubway5", 0, 0, false, "The next wagon is to the south. ", null);
 		Door(RoomSubway4_exit1, "RoomSubway4_exit1", "roomSubway4", "south", "wagon", "go south", "roomSubway3B", 0, 0, false, "The wagon you came from is to the south. ", null);
@@ -222,7 +223,7 @@ public partial class TextAdventure : MonoBehaviour {
 		Door(RoomCapsuleInside_exit1, "RoomCapsuleInside_exit1", "roomCapsuleDog", "east", "door", "crawl", "roomCapsuleLift", 0, 0, true, null, null);
 		Door(RoomCapsuleLandingPad_exit1, "RoomCapsuleLandingPad_exit1", "roomCapsuleLandingPad", "east", "lift", "go east", "roomCapsuleLift", 0, 0, false, "The lift is to the east. ", null);
 		Door(RoomCapsuleLandingPad_exit2, "RoomCapsuleLandingPad_exit2", "roomCapsuleLandingPad", "taxi", "taxi", "get inside", "roomTaxi", 0, 0, false, "A taxi waits on the landing pad with its engine running. ", null);
-		Door(RoomTaxi_exit1, "RoomTaxi_exit1", "roomTaxi", "side", "doors", "get out", "roomNeoSushi1", 1, 1, false, null, null);
+		Door(RoomTaxi_exit1, "RoomTaxi_exit1", "roomTaxi", "taxi", "door", "get out", "roomNeoSushi1", 1, 1, false, null, null);
 		RoomTaxi_exit1.custom_message = 1;
 		RoomTaxi_exit1.custom_message_desc = "The doors stay locked until the ride is paid.";
 		

@@ -16,6 +16,7 @@ public class Game
 	public Game(string scene = "TextAdventure", bool laterRun = false)
 	{
 		if (!laterRun) Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", Path.Combine(Path.GetTempPath(), "cypher-tests", Guid.NewGuid() + ".txt"));
+		Environment.SetEnvironmentVariable("UNITY_RANDOM_SEED", "1");
 		Console.SetError(TextWriter.Null);
 		player = new Player(scene, output);
 	}
@@ -33,6 +34,24 @@ public class Game
 			player.Run(1f);
 		}
 		return output.ToString().Substring(printed);
+	}
+
+	// A later run that restores a game saved in room A and then changed, key=value, where the story is long to reach.
+	public static Game RestoredWith(params string[] changes)
+	{
+		InRoomA().Play("save");
+		string path = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
+		string[] lines = File.ReadAllLines(path);
+		foreach (string change in changes)
+		{
+			string[] keyValue = change.Split('=');
+			int i = Array.FindIndex(lines, l => l.Split('\t')[1] == keyValue[0]);
+			lines[i] = lines[i].Split('\t')[0] + "\t" + keyValue[0] + "\t" + keyValue[1];
+		}
+		File.WriteAllLines(path, lines);
+		Game game = new Game(laterRun: true);
+		game.Play("restore saved data");
+		return game;
 	}
 
 	public static Game InRoomA()

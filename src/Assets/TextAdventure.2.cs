@@ -2644,6 +2644,7 @@ public partial class TextAdventure : MonoBehaviour {
 		Kick();
 		Drink();
 		Take();
+		Put();
 		yield return null;
 	}
 }

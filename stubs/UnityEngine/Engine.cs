@@ -269,7 +269,14 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		private static readonly System.Random random = new System.Random();
+		private static System.Random random = new System.Random();
+
+		// A new run draws anew; the setting UNITY_RANDOM_SEED makes its draws repeat.
+		internal static void Reset()
+		{
+			string seed = Environment.GetEnvironmentVariable("UNITY_RANDOM_SEED");
+			random = seed == null ? new System.Random() : new System.Random(int.Parse(seed));
+		}
 
 		public static int Range(int min, int max)
 		{

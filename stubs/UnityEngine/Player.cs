@@ -40,6 +40,7 @@ namespace ConsolePlayer
 		{
 			this.output = output;
 			PlayerPrefs.Reload();
+			UnityEngine.Random.Reset();
 			Time.time = 0f;
 			Time.timeScale = 1f;
 			Application.quitting = false;
