@@ -294,6 +294,7 @@ public class WorldTests
 		Assert.Contains("(You plug yourself", game.Play("connect myself to taiko-qrs"));
 		game.Play("turn taiko-qrs on");
 		Assert.Contains("[roomHack1]", game.Play("wait"));
+		Assert.Equal(3f, UnityEngine.GameObject.Find("Cigarette Smoke").renderer.material.color.g);
 		Assert.Contains("Welcome back Mr.Valdez.", game.Play("ramon valdez f2184234"));
 		Assert.Contains("You can't see your own hands", game.Play("i"));
 		game.Play("wait", "wait", "wait", "wait", "wait", "wait", "wait", "wait");
@@ -310,6 +311,7 @@ public class WorldTests
 		string back = game.Play("disconnect");
 		Assert.Contains("[roomNeoSushi9]", back);
 		Assert.Contains("(You disconnected just in time!)", back);
+		Assert.Equal(1f, UnityEngine.GameObject.Find("Cigarette Smoke").renderer.material.color.g);
 		game.Play("unplug taiko", "open hatch", "stand up");
 		Assert.Contains("[roomTower1]", game.Play("climb up"));
 	}

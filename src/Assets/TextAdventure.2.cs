@@ -1890,6 +1890,7 @@ public partial class TextAdventure : MonoBehaviour {
 			Taiko_Sprite_State = 3;
 			log = "[ CONNECTION INITIALIZED ]";
 			location = "roomHack1";
+			InvertAllMaterialColors();
 			taikoQRS.turn = false;
 			vPod0_Holder.SetActiveRecursively(true);
 			audio.PlayOneShot(TaikoConnect, 0.7f);
@@ -2096,6 +2097,7 @@ public partial class TextAdventure : MonoBehaviour {
 				log = "(You disconnected just in time!)";
 				audio.PlayOneShot(TaikoEnd);
 				location = "roomNeoSushi9";
+				InvertAllMaterialColors();
 				taikoQRS.turn = false;
 				taikoQRS.turn_reason = "It is not secure to connect to the intranet again after their system became aware of your intrusion.";
 				moveCountStart = 0;
