@@ -170,8 +170,6 @@ namespace UnityEngine
 
 		public bool loop;
 
-		public AudioClip lastOneShot;
-
 		private float started = -1f;
 
 		public bool isPlaying
@@ -194,10 +192,8 @@ namespace UnityEngine
 			PlayOneShot(clip, 1f);
 		}
 
-		public virtual void PlayOneShot(AudioClip clip, float volumeScale)
-		{
-			lastOneShot = clip;
-		}
+		// A one-shot sound is a blank placeholder: nothing plays.
+		public virtual void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
 
 	public class TextAsset : Object
