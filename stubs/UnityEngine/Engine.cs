@@ -37,10 +37,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 
-		public Renderer renderer { get { return gameObject.renderer; } }
-
-		public Animation animation { get { return gameObject.animation; } }
-
 		public AudioSource audio { get { return gameObject.audio; } }
 	}
 
