@@ -84,7 +84,6 @@ public partial class TextAdventure : MonoBehaviour {
 		CapsuleLight.removable = false;
 		CapsuleLight.removable_reason = "They are built into the capsule.";
 		CapsuleLight.turn = true;
-		CapsuleLight.turn_on = "The capsule lights are on. ";
 		CapsuleLight.turn_off = "The capsule lights are off. ";
 		
 		Item(windows, "windows", "roomTaxi", 20, "You can't even see the landing pad. The moon dust makes things dark and yellow.", "The taxi windows are clear. ");
@@ -92,7 +91,6 @@ public partial class TextAdventure : MonoBehaviour {
 		windows.removable_reason = "They are part of the taxi.";
 		windows.turn = true;
 		windows.turn_on = "The taxi windows turn transparent. ";
-		windows.turn_off = "The taxi windows are clear. ";
 		
 		Item(driverplate, "driver plate", "roomTaxi", 20, "A dirty plate with the driver's license.", "A driver plate is screwed to the partition. ");
 		driverplate.removable = false;
