@@ -291,6 +291,7 @@ public partial class TextAdventure : UnityEngine.MonoBehaviour
 							fi.AudioSource_Misc3.clip = fi.TaxiCrash;
 							fi.AudioSource_Misc3.PlayOneShot(fi.TaxiCrash, 0.6f);
 							fi.Taser.location = fi.Inventory.location;
+							fi.Inventory.count += 1;
 							fi.Taser_Holder.SetActiveRecursively(true);
 							if (!(fi.p2Points))
 							{
@@ -443,7 +444,8 @@ public partial class TextAdventure : UnityEngine.MonoBehaviour
 					}
 					else if ((fi.moveCount == 17))
 					{
-						fi.AllMyItems.Add(fi.taikoQRS);
+						fi.taikoQRS.location = fi.Inventory.location;
+						fi.Inventory.count += 1;
 						fi.AudioSource_grab.PlayOneShot(fi.grabitem, 0.8f);
 						fi.log = ("(Sarah gives you a portable Taiko-QRS Belt from her purse. You put it inside your trenchcoat.)\n") + (fi.log);
 					}

@@ -272,7 +272,7 @@ public partial class TextAdventure : MonoBehaviour {
 		Character(Melina, "Melina", "melina", "roomTube", "Melina stares at you with big green eyes that could melt even androids. ");
 		Character(Kiki, "Kiki", "kiki", "roomF1", "Kiki, a maiko, puts on a fake smile for the men at the bar. ");
 		Character(Tetsuo, "Tetsuo", "tetsuo", "roomF5", "Tetsuo, Lime's bodyguard, keeps his hand inside his jacket. ");
-		Character(Sarah, "Sarah", "sarah", "roomE1B", "A woman in red cowboy boots watches you from the crowd. ");
+		Character(Sarah, "Sarah", "sarah", "roomE1B", string.Empty);
 		Character(Sarah1, "Sarah1", "sarah", "roomLime13", "Sarah waves you to follow her down to the subway. ");
 		Character(Sarah2, "Sarah2", "sarah", "roomSubway2", "Sarah keeps an eye on the stairs behind you. ");
 		Character(Sarah3, "Sarah3", "sarah", "roomCapsuleSarah", "Sarah sits in her capsule, going through her gear. ");

@@ -49,7 +49,8 @@ public class MenuTests
 		Assert.Contains("You saved your game, right?", game.Play("Quit"));
 		Assert.DoesNotContain("Quit Game", game.Play("Cancel"));
 		Assert.False(game.player.stopped);
-		game.Play("<Escape>", "Quit", "Yes, quit the game");
+		Assert.DoesNotContain("Quit Game", game.Play("<Escape>"));
+		game.Play("Quit", "Yes, quit the game");
 		Assert.True(game.player.stopped);
 	}
 

@@ -67,7 +67,7 @@ public class WorldTests
 		Assert.Contains("You take the blue keycard", game.Play("grab blue keycard"));
 		Assert.Contains("You take everything that can be taken", game.Play("take all"));
 		Assert.Contains("You find nothing here.", game.Play("take all"));
-		Assert.Contains("multi-card, blue keycard, scotch, note,", game.Play("inventory"));
+		Assert.Contains("multi-card, wet blue keycard, scotch, note,", game.Play("inventory"));
 	}
 
 	[Fact]
@@ -76,10 +76,10 @@ public class WorldTests
 		Game game = Game.InRoomA();
 		Assert.Contains("You need to have it first in your inventory.", game.Play("put blue keycard in briefcase"));
 		game.Play("take blue keycard", "take scotch");
-		Assert.Contains("Maybe you should try the other way around.", game.Play("put briefcase in blue keycard"));
+		Assert.Contains("Maybe you should try the other way around.", game.Play("put briefcase in wet blue keycard"));
 		Assert.Contains("You try but it doesn't fit at all.", game.Play("put scotch in multi-card"));
-		Assert.Contains("Done.", game.Play("put blue keycard in briefcase"));
-		Assert.Contains("There is a blue keycard inside the briefcase.", game.Screen);
+		Assert.Contains("Done.", game.Play("put wet blue keycard in briefcase"));
+		Assert.Contains("There is a wet blue keycard inside the briefcase.", game.Screen);
 		Assert.Contains("You are currently carrying: \nscotch, \n", game.Play("i"));
 	}
 
@@ -165,6 +165,8 @@ public class WorldTests
 		Assert.Contains("[roomA_phone]", game.Play("exit"));
 		Assert.Contains("You are now connected", game.Play("call 101"));
 		Assert.Contains("[roomA_phone]", game.Play("exit"));
+		Assert.Contains("[roomPhone_Cabrera]", game.Play("call 5550-0171"));
+		Assert.Contains("[roomA_phone]", game.Play("exit"));
 		Assert.Contains("Johann", game.Play("call 5555-5555"));
 		game.Play("exit");
 		Assert.DoesNotContain("connected", game.Play("call 123"));
@@ -189,7 +191,7 @@ public class WorldTests
 	public void DyingShowsTheScoreAndANewGameStartsAgain()
 	{
 		Game game = Game.InRoomA();
-		game.Play("stand up");
+		game.Play("take blue keycard", "stand up");
 		string dead = game.Play("wait");
 		Assert.Contains("[roomA_die2]", dead);
 		Assert.Contains("OH NO! YOU HAVE DIED!", dead);
@@ -197,6 +199,7 @@ public class WorldTests
 		Assert.Contains("[intro]", game.Play("erase data and restart"));
 		Assert.Contains("[roomA]", game.Play("more", "more", "more", "more"));
 		Assert.DoesNotContain("YOU HAVE DIED", game.Screen);
+		Assert.Contains("You take the blue keycard", game.Play("take blue keycard"));
 	}
 
 	[Fact]
@@ -216,6 +219,7 @@ public class WorldTests
 		Assert.Contains("[roomE]", roof);
 		Assert.Contains("[Your New score is 50/1250 ]", roof);
 		Assert.Contains("[ Taser_Holder is shown ]", roof);
+		Assert.Contains("You are currently carrying: \ntaser, \n", game.Play("i"));
 	}
 
 	[Fact]
@@ -248,18 +252,35 @@ public class WorldTests
 		for (int i = 0; i < 17; i++) ride += game.Play("wait");
 		Assert.Contains("Shuto MultiExpress Highway", ride);
 		Assert.Contains("(Sarah gives you a portable Taiko-QRS Belt", ride);
+		Assert.Contains("You are currently carrying: \ntaiko-qrs, \n", game.Play("i"));
 		Assert.Contains("The doors stay locked until the ride is paid.", game.Play("get out"));
 	}
 
 	[Fact]
-	public void SarahFollowsAndSpeaksUp()
+	public void SarahFollowsSilentlyAndSpeaksUpOnHerThirteenthMove()
 	{
 		Game game = Game.InRoomA();
 		game.player.Run(20f);
 		Assert.Contains("She's gone by the time you try to do that.", game.Play("look at the woman"));
 		string said = string.Empty;
 		for (int i = 0; i < 14; i++) said += game.Play("look closet");
-		Assert.Contains("A woman in red cowboy boots watches you from the crowd.", said);
+		Assert.DoesNotContain("red cowboy boots", said);
+		game = Game.RestoredWith("Sarahguy_status=Sarah watches your back.");
+		game.player.Run(20f);
+		said = string.Empty;
+		for (int i = 0; i < 13; i++) said += game.Play("look closet");
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(said, "Sarah watches your back."));
+	}
+
+	[Fact]
+	public void TheDeathScreenKeepsItsReply()
+	{
+		Game game = Game.RestoredWith("Sarahguy_status=Sarah watches your back.");
+		game.Play("stand up", "wait");
+		game.player.Run(20f);
+		Assert.Contains("[roomA_die2]", game.Play("kick scotch"));
+		game.player.Run(20f);
+		Assert.Contains("Why? it did nothing to you!", game.Screen);
 	}
 
 	[Fact]

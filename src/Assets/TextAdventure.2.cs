@@ -2647,6 +2647,7 @@ public partial class TextAdventure : MonoBehaviour {
 		Drink();
 		Take();
 		Put();
+		ChangeItems();
 		yield return null;
 	}
 }

@@ -62,6 +62,7 @@ public partial class TextAdventure : MonoBehaviour{
 && (Event.current.keyCode == KeyCode.Return))
 		{
 			InputLog = input;
+			moved = true;
 			StartCoroutine_Auto(Submit());
 			StartCoroutine_Auto(ParseInput());
 			StartCoroutine_Auto(MoveEvents());
@@ -85,6 +86,8 @@ public partial class TextAdventure : MonoBehaviour{
 					if (!showEscape)
 					{
 						MainScreen = true;
+						QuitScreen = false;
+						VideoScreen = false;
 						ResWidth = 0;
 						ResHeight = 0;
 						showEscape = true;
@@ -305,7 +308,7 @@ public virtual IEnumerator MoveActions() {
 
 for (int k = 1; k < AllMyCharacters.Count; ++k) {
 	if (AllMyCharacters[k].location == location) if (!AllMyCharacters[k].isArmed) {
-		if (++AllMyCharacters[k].move0 > 12) AllMyCharacters[k].move0 = 0;
+		if (moved && ++AllMyCharacters[k].move0 > 12) AllMyCharacters[k].move0 = 0;
 		if (AllMyCharacters[k].status != string.Empty) {
 			if (AllMyCharacters[k].move0 == 12) {
 				log = AllMyCharacters[k].status;
@@ -314,7 +317,7 @@ for (int k = 1; k < AllMyCharacters.Count; ++k) {
 			}
 		}
 	} else {
-		if (++AllMyCharacters[k].move1 > 12) AllMyCharacters[k].move1 = 0;
+		if (moved && ++AllMyCharacters[k].move1 > 12) AllMyCharacters[k].move1 = 0;
 		if (AllMyCharacters[k].status != string.Empty) {
 			if (AllMyCharacters[k].move1 == 12) {
 				log = AllMyCharacters[k].status;
@@ -324,6 +327,7 @@ for (int k = 1; k < AllMyCharacters.Count; ++k) {
 		}
 	}
 }
+moved = false;
 yield break;
 }
 
@@ -444,7 +448,7 @@ yield break;
 	public virtual void ChangeItems ()
 	{
 		if (Keycard.location == Inventory.location && Keycard.works == 1) Keycard.name = "wet blue keycard";
-		if (Keycard.location == Inventory.location && Keycard.works == 0) Keycard.name = "blue keycard";
+		if (Keycard.location != Inventory.location || Keycard.works == 0) Keycard.name = "blue keycard";
 	}
 	public virtual void DoorVariables ()
 	{

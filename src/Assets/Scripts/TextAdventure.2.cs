@@ -245,7 +245,7 @@ public partial class TextAdventure : MonoBehaviour
 			else
 				map = "Hideout";
 		}
-		else if (location == "roomPhone_Cabrera")
+		else if (location == "roomPhone_Cytaza")
 		{
 			content = string.Empty;
 			textAsset = roomPhone_Cabrera;

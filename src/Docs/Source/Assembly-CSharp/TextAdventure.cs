@@ -204,6 +204,7 @@ public partial class TextAdventure : MonoBehaviour
 	public bool got_item;
 	private bool rub_bool;
 	private bool deadPlay;
+	private bool moved;
 
 	private bool p1Points;
 	private bool p2Points;
