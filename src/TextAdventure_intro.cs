@@ -73,6 +73,7 @@ public virtual void Start (){
 		
 		AllMyItems.Add(Taser);
 		
+		AllMyDoors.Add(RoomE_exit1);
 		AllMyDoors.Add(RoomE1_exit1);
 		AllMyDoors.Add(RoomE1_exit2);
 		AllMyDoors.Add(RoomE1_exit3);

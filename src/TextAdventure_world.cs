@@ -133,17 +133,18 @@ public partial class TextAdventure : MonoBehaviour {
 		Door(RoomC_exit1, "RoomC_exit1", "roomC", "up", "fire escape", "climb up", "roomD", 0, 0, false, "The fire escape climbs up to the roof. ", "The fire escape doesn't look like it can hold much.");
 		Door(RoomC_exit2, "RoomC_exit2", "roomC", "south", "window", "go through window", "roomA", 0, 0, false, "Your apartment's broken window is to the south. ", null);
 		Door(RoomD_exit1, "RoomD_exit1", "roomD", "east", "roof", "go east", "roomD1", 0, 0, false, "The roof goes on to the east. ", null);
-		Door(RoomD1_exit1, "RoomD1_exit1", "roomD1", "west", "roof", "go west", "roomD", 0, 0, false, "The way you came is to the west. ", null);
+		Door(RoomD1_exit1, "RoomD1_exit1", "roomD1", "west", "roof", "go west", "roomD", 0, 0, false, string.Empty, null);
 		Door(RoomD1_exit2, "RoomD1_exit2", "roomD1", "east", "gap", "jump east", "roomD2", 0, 0, false, "A gap between rooftops opens to the east; you could jump it. ", null);
 		Door(RoomD2_exit1, "RoomD2_exit1", "roomD2", "west", "gap", "jump west", "roomD1", 0, 0, false, "The gap you jumped is to the west. ", null);
 		Door(RoomD2_exit2, "RoomD2_exit2", "roomD2", "east", "roof", "go east", "roomD3", 0, 0, false, "The roof goes on to the east. ", null);
-		Door(RoomD3_exit1, "RoomD3_exit1", "roomD3", "west", "roof", "go west", "roomD2", 0, 0, false, "The way you came is to the west. ", null);
+		Door(RoomD3_exit1, "RoomD3_exit1", "roomD3", "west", "roof", "go west", "roomD2", 0, 0, false, string.Empty, null);
 		Door(RoomD3_exit2, "RoomD3_exit2", "roomD3", "east", "gap", "jump east", "roomD4", 0, 0, false, "A lower rooftop lies across the gap to the east; you could jump. ", null);
 		Door(RoomD4_exit1, "RoomD4_exit1", "roomD4", "west", "building", "climb west", "roomD3", 0, 0, false, "The west building you jumped from towers above you. ", null);
 		Door(RoomD4_exit2, "RoomD4_exit2", "roomD4", "edge", "patrol", "jump on police patrol", "roomD5", 1, 0, false, "A police patrol hovers by the edge of the roof, its riot lights blinding the Retrievers. You could jump on it. ", null);
 		RoomD4_exit2.status = RoomD4_exit2.status_original = "The roof ends in a long fall to the streets. ";
 		
-		Door(RoomE1_exit1, "RoomE1_exit1", "roomE", "down", "taxi", "climb down", "roomE1", 0, 0, false, "The taxi hovers low over a crowded market street; you could climb down. ", null);
+		Door(RoomE_exit1, "RoomE_exit1", "roomE", "down", "taxi", "climb down", "roomE1", 0, 0, false, "The taxi hovers low over a crowded market street; you could climb down. ", null);
+		Door(RoomE1_exit1, "RoomE1_exit1", "roomE1", "south", "street", "go south", "roomE5", 0, 0, false, "A crowded street winds south among the food stalls. ", null);
 		Door(RoomE1_exit2, "RoomE1_exit2", "roomE1", "west", "street", "go west", "roomE2", 0, 0, false, "The market street goes on to the west. ", null);
 		Door(RoomE1_exit3, "RoomE1_exit3", "roomE1", "north", "street", "go north", "roomE6", 0, 0, false, "A dragon sign glows at the end of the street to the north. ", null);
 		Door(RoomE1_exit4, "RoomE1_exit4", "roomE1", "east", "street", "go east", "roomE4", 0, 0, false, "Pushcarts and tourists crowd the street to the east. ", null);

@@ -40,12 +40,18 @@ public class WorldTests
 	[Fact]
 	public void ExitsLeadOnlyWhereTheRoomHasThem()
 	{
-		Game game = Game.RestoredWith("SaveLocation=roomE1");
-		Assert.Contains("The market street goes on to the west.", game.Screen);
+		Game game = Game.RestoredWith("SaveLocation=roomE");
 		Assert.Contains("You can't go in that direction.", game.Play("go south"));
+		Assert.Contains("[roomE1]", game.Play("climb down"));
+		Assert.Contains("[roomE2]", game.Play("go west"));
+		Assert.Contains("[roomE1B]", game.Play("go east"));
+		Assert.Contains("[roomE2]", game.Play("go west"));
+		Assert.Contains("[roomE1B]", game.Play("go east"));
+		Assert.Contains("[roomE6]", game.Play("go north"));
+		Assert.Contains("[roomE1B]", game.Play("go south"));
 		Assert.Contains("[roomE4]", game.Play("go east"));
 		Assert.Contains("[roomE1B]", game.Play("go west"));
-		Assert.Contains("Pushcarts and tourists crowd the street to the east.", game.Screen);
+		Assert.Contains("[roomE5]", game.Play("go south"));
 	}
 
 	[Fact]
@@ -203,9 +209,12 @@ public class WorldTests
 	}
 
 	[Fact]
-	public void FallingFromTheRoofKills()
+	public void TheRoofsOfferNoWayBackAndFallingKills()
 	{
 		Game game = Game.RestoredWith("SaveLocation=roomD1");
+		Assert.DoesNotContain("west", game.Screen);
+		Assert.Contains("[roomD3]", game.Play("jump east", "go east"));
+		Assert.DoesNotContain("west", game.Screen);
 		Assert.Contains("[roof_die]", game.Play("go west"));
 	}
 

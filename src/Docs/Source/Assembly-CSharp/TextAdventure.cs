@@ -331,6 +331,7 @@ public partial class TextAdventure : MonoBehaviour
 	public MyDoor RoomD4_exit2;
 
 
+	public MyDoor RoomE_exit1;
 	public MyDoor RoomE1_exit1;
 	public MyDoor RoomE1_exit2;
 	public MyDoor RoomE1_exit3;
