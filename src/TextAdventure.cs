@@ -56,6 +56,9 @@ public partial class TextAdventure : MonoBehaviour{
 				}
 			}
 		}
+		if (((obj1) != (null)) && ((input.IndexOf((string)(obj2.name))) < (input.IndexOf((string)(obj1.name))))) {
+			MyItem obj = obj1; obj1 = obj2; obj2 = obj;
+		}
 		
 		if ((input.Contains(("put")) && ((obj1) != (null)) && ((obj2) != (null)) && object.Equals(obj1.location, Inventory.location))) {
 			if (((input.IndexOf((string)(obj1.name))) < (input.IndexOf(("in"))))) {

@@ -81,9 +81,9 @@ public class WorldTests
 	{
 		Game game = Game.InRoomA();
 		Assert.Contains("You need to have it first in your inventory.", game.Play("put blue keycard in briefcase"));
-		game.Play("take blue keycard", "take scotch");
-		Assert.Contains("Maybe you should try the other way around.", game.Play("put briefcase in wet blue keycard"));
+		game.Play("take blue keycard", "take scotch", "take multi-card");
 		Assert.Contains("You try but it doesn't fit at all.", game.Play("put scotch in multi-card"));
+		Assert.Contains("Done.", game.Play("put multi-card in scotch"));
 		Assert.Contains("Done.", game.Play("put wet blue keycard in briefcase"));
 		Assert.Contains("There is a wet blue keycard inside the briefcase.", game.Screen);
 		Assert.Contains("You are currently carrying: \nscotch, \n", game.Play("i"));
@@ -251,6 +251,41 @@ public class WorldTests
 		Game game = Game.RestoredWith("SaveLocation=roomCapsuleLift");
 		Assert.Contains("beyond our hotel constructions", game.Play("mr.jinx, 900"));
 		Assert.Contains("I didn't catch that", game.Play("mr.jinx, please"));
+	}
+
+	[Fact]
+	public void TheLiftOpensOnTheLandingPadAndItsMapGivesWay()
+	{
+		Game game = Game.RestoredWith("SaveLocation=roomCapsuleLift", "Sarah3roomCapsuleSarahname=putarraca2");
+		game.Play("mr.jinx, landing");
+		Assert.Contains("the landing pad", game.Play("wait", "wait", "wait", "wait", "wait", "wait", "wait"));
+		game.Play("open west door");
+		Assert.Contains("[roomCapsuleLandingPad]", game.Play("go west"));
+		Assert.True(UnityEngine.GameObject.Find("Map-HotelLanding").renderer.enabled);
+		Assert.False(UnityEngine.GameObject.Find("Map-HotelLift").renderer.enabled);
+	}
+
+	[Fact]
+	public void TheRoachesKillWhoHasNoFireAndTheManholeFallsSilent()
+	{
+		Game game = Game.RestoredWith("SaveLocation=roomNeoSushi2");
+		Assert.Contains("[roomNeoSushi3]", game.Play("go east"));
+		UnityEngine.AudioSource manhole = UnityEngine.GameObject.Find("AudioSource_BackgroundMusic2").audio;
+		Assert.True(manhole.isPlaying);
+		Assert.Contains("[roachesDead2]", game.Play("go south"));
+		Assert.False(manhole.isPlaying);
+	}
+
+	[Fact]
+	public void TheSentryGunIsSafeOnlyOnceTheTaserFriesIt()
+	{
+		Game game = Game.RestoredWith("SaveLocation=roomNeoSushi8", "taserlocation=inv");
+		Assert.DoesNotContain("deactivated", game.Play("look sentry"));
+		Assert.Contains("you will have to get close to it", game.Play("kick sentry"));
+		Assert.Contains("(The electricity knocked you down!)", game.Play("shoot water with taser"));
+		game.Play("stand up", "go north");
+		Assert.Contains("The Sentry Gun is deactivated", game.Play("look sentry"));
+		Assert.Contains("[roomNeoSushi9]", game.Play("go north"));
 	}
 
 	[Fact]

@@ -1700,7 +1700,7 @@ public partial class TextAdventure : MonoBehaviour {
 			log = "The Taser might fry the Sentry Gun circuits, but you will have to be too close for that.";
 		}
 
-		else if(location == "roomNeoSUshi8" && (input.Contains("touch") || input.Contains("kick") || input.Contains("attack")) && input.Contains("sentry")){
+		else if(location == "roomNeoSushi8" && (input.Contains("touch") || input.Contains("kick") || input.Contains("attack")) && input.Contains("sentry")){
 			log = "The Sentry Gun is on the north octagonal room; if you will have to get close to it for that...";
 		}
 
@@ -1741,7 +1741,7 @@ public partial class TextAdventure : MonoBehaviour {
 			log = "You should turn it on instead.";
 		}
 		
-		else if(location == "roomNeoSushi8" && sentrygun.works == 0 && (input.Contains("look") || input.Contains("examine")) && input.Contains("sentry")){
+		else if(location == "roomNeoSushi8" && sentrygun.works == 1 && (input.Contains("look") || input.Contains("examine")) && input.Contains("sentry")){
 			log = "The Sentry Gun is deactivated; you can move safely through the narrow passage.";
 		}
 		

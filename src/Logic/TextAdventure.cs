@@ -210,6 +210,7 @@ public partial class TextAdventure : MonoBehaviour
         else if (map == "HotelLanding")
         {
             GameObject.Find("Map-HotelLanding").renderer.enabled = true;
+            GameObject.Find("Map-HotelLift").renderer.enabled = false;
             GameObject.Find("Map-20floor").renderer.enabled = false;
             GameObject.Find("Map-24floor").renderer.enabled = false;
             GameObject.Find("Map-BackAlley").renderer.enabled = false;
@@ -791,7 +792,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "roachesDead" || location == "sentryDie" || location == "roachesDead2" ? AudioSource_BackgroundMusic.clip != Sewers : (bool) false)
+        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "RoachesDead" || location == "sentryDie" || location == "RoachesDead2" ? AudioSource_BackgroundMusic.clip != Sewers : (bool) false)
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic3.Stop();
@@ -802,7 +803,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomNeoSushi2" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi5" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "roachesDead" || location == "sentryDie" || location == "roachesDead2" ? AudioSource_Misc5.clip != River : (bool) false)
+        if (location == "roomNeoSushi2" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi5" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "RoachesDead" || location == "sentryDie" || location == "RoachesDead2" ? AudioSource_Misc5.clip != River : (bool) false)
         {
             AudioSource_Misc5.volume = 1;
             AudioSource_Misc5.clip = River;
@@ -821,7 +822,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic2.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi4" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "roachesDead" || location == "sentryDie" || location == "roachesDead2")
+        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi4" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "RoachesDead" || location == "sentryDie" || location == "RoachesDead2")
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic2.clip = null;
