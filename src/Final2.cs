@@ -52,43 +52,43 @@ public class Final2 : UnityEngine.MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		int num;
-		int num2;
+		int itemX;
+		int itemY;
 		if (UnityEngine.Screen.width == 1024 && UnityEngine.Screen.height == 640)
 		{
 			UnityEngine.GUI.skin = ReallySmall;
-			num = UnityEngine.Screen.width / 2 + 10;
-			num2 = 20;
+			itemX = UnityEngine.Screen.width / 2 + 10;
+			itemY = 20;
 		}
 		else if (UnityEngine.Screen.width == 1024 && UnityEngine.Screen.height == 768)
 		{
 			UnityEngine.GUI.skin = Normal;
-			num = UnityEngine.Screen.width / 2 + 10;
-			num2 = 20;
+			itemX = UnityEngine.Screen.width / 2 + 10;
+			itemY = 20;
 		}
 		else if (UnityEngine.Screen.width == 1024 && UnityEngine.Screen.height == 800 || UnityEngine.Screen.width == 1152 && UnityEngine.Screen.height == 768 || UnityEngine.Screen.width == 1152 && UnityEngine.Screen.height == 720)
 		{
 			UnityEngine.GUI.skin = Medium;
-			num = UnityEngine.Screen.width / 2 + 10;
-			num2 = 25;
+			itemX = UnityEngine.Screen.width / 2 + 10;
+			itemY = 25;
 		}
 		else if (UnityEngine.Screen.width == 1366 && UnityEngine.Screen.height == 768 || UnityEngine.Screen.width == 1152 && UnityEngine.Screen.height == 864 || UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 720 || UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 720 || UnityEngine.Screen.width == 1120 && UnityEngine.Screen.height == 832 || UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 768 || UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 800 || UnityEngine.Screen.width == 1152 && UnityEngine.Screen.height == 900 || UnityEngine.Screen.width == 1600 && UnityEngine.Screen.height == 768)
 		{
 			UnityEngine.GUI.skin = HighRes;
-			num = UnityEngine.Screen.width / 2 - 10;
-			num2 = 30;
+			itemX = UnityEngine.Screen.width / 2 - 10;
+			itemY = 30;
 		}
 		else if (UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 960 || UnityEngine.Screen.width == 1440 && UnityEngine.Screen.height == 900 || UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 1024 || UnityEngine.Screen.width == 1600 && UnityEngine.Screen.height == 900 || UnityEngine.Screen.width == 1680 && UnityEngine.Screen.height == 1050)
 		{
 			UnityEngine.GUI.skin = Ultra;
-			num = UnityEngine.Screen.width / 2 - 10;
-			num2 = 30;
+			itemX = UnityEngine.Screen.width / 2 - 10;
+			itemY = 30;
 		}
 		else
 		{
 			UnityEngine.GUI.skin = Normal;
-			num = UnityEngine.Screen.width / 2 - 10;
-			num2 = 20;
+			itemX = UnityEngine.Screen.width / 2 - 10;
+			itemY = 20;
 		}
 
 		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(0f, UnityEngine.Screen.height - 155, UnityEngine.Screen.width, 100f));
