@@ -13,7 +13,7 @@ public class SplashPrologue : MonoBehaviour
     
     public IEnumerator Start()
     {
-        yield return new WaitForSeconds(((float) (TheAnimation.animation.clip.length - 66)));
+        yield return new WaitForSeconds(TheAnimation.animation.clip.length - 66);
         StartCoroutine(FadeAway());
     }
     

@@ -51,7 +51,7 @@ public partial class TextAdventure : MonoBehaviour
 	public GameObject BlueKeycard_Holder;
 	public GameObject BlueKeycard_Item;
 	public PackedSprite BlueKeycard_Sprite;
-	public float BlueKeycard_Sprite_State = (float) 0;
+	public float BlueKeycard_Sprite_State = 0;
 	
 	public GameObject GreenKeyCard_Holder;
 	public GameObject GreenKeyCard_Item;
@@ -69,7 +69,7 @@ public partial class TextAdventure : MonoBehaviour
 	
 	public GameObject Taiko_Holder;
 	public PackedSprite Taiko_Sprite;
-	public float Taiko_Sprite_State = (float) 0;
+	public float Taiko_Sprite_State = 0;
 	
 	public GameObject BlackScreen_Holder;
 	public GameObject club;
@@ -195,7 +195,7 @@ public partial class TextAdventure : MonoBehaviour
 	
 	public AudioSource AudioSource_grab;
 	
-	public float chaucitoTime = (float) 4;
+	public float chaucitoTime = 4;
 	
 	public bool  showEscape;
 	
@@ -510,12 +510,12 @@ public partial class TextAdventure : MonoBehaviour
 	
 	public PackedSprite camera0;
 			
-	public float AlphaVariable = (float) 2;
+	public float AlphaVariable = 2;
 	private bool Flashing = true;
 	private bool squareBool = true;
 	private string square = string.Empty;
 
-	public int ButtonHeight = (int) 160;
+	public int ButtonHeight = 160;
 
 	public bool  MainScreen;
 	public bool  VideoScreen;

@@ -6,7 +6,6 @@ public partial class TextAdventure : MonoBehaviour
 {
     public virtual void Update()
     {
-        bool boo = true;
         Player.status = Player.pos;
         foreach (MyDoor item in AllMyDoors)
         {
@@ -589,7 +588,7 @@ public partial class TextAdventure : MonoBehaviour
         {
             GameObject.Find("Cigarette Smoke").renderer.enabled = false;
         }
-        if (location == "roomF" || location == "roomF1" || location == "roomF2" || location == "roomF3" || location == "roomF4" || location == "roomF5" || location == "roomLime" || location == "roomLime1" || location == "roomLime2" || location == "roomLime3" || location == "roomLime4" || location == "roomLime5" || location == "roomLime6" || location == "roomLime7" || location == "roomLime8" ? !club.active : (bool) false)
+        if (location == "roomF" || location == "roomF1" || location == "roomF2" || location == "roomF3" || location == "roomF4" || location == "roomF5" || location == "roomLime" || location == "roomLime1" || location == "roomLime2" || location == "roomLime3" || location == "roomLime4" || location == "roomLime5" || location == "roomLime6" || location == "roomLime7" || location == "roomLime8" ? !club.active : false)
         {
             club.SetActiveRecursively(true);
             clubfade.SetActiveRecursively(true);
@@ -602,7 +601,7 @@ public partial class TextAdventure : MonoBehaviour
             clubfade.SetActiveRecursively(false);
             club.active = false;
         }
-        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi3" ? !BlackScreen_Holder.active && Match.works == 0 : (bool) false)
+        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi3" ? !BlackScreen_Holder.active && Match.works == 0 : false)
         {
             BlackScreen_Holder.SetActiveRecursively(true);
         }
@@ -610,7 +609,7 @@ public partial class TextAdventure : MonoBehaviour
         {
             BlackScreen_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomHack1" || location == "roomHack2" ? !vPod0_Holder.active : (bool) false)
+        if (location == "roomHack1" || location == "roomHack2" ? !vPod0_Holder.active : false)
         {
             vPod0_Holder.SetActiveRecursively(true);
         }
@@ -626,7 +625,7 @@ public partial class TextAdventure : MonoBehaviour
             vPod6_Holder.SetActiveRecursively(false);
             vPod7_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomA_phone" || location == "roomE4_phone" ? AudioSource_BackgroundMusic3.clip != dialtone : (bool) false)
+        if (location == "roomA_phone" || location == "roomE4_phone" ? AudioSource_BackgroundMusic3.clip != dialtone : false)
         {
             AudioSource_BackgroundMusic3.loop = true;
             AudioSource_BackgroundMusic3.volume = 0.65f;
@@ -634,7 +633,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic3.loop = true;
             AudioSource_BackgroundMusic3.Play();
         }
-        if (location == "intro" || location == "intro1" || location == "intro2" || location == "intro3" || location == "roomA" || location == "roomA_cops" || location == "roomA_die1" || location == "roomA_die2" || location == "roomA_die3" || location == "roomA_phone" || location == "roomA_phone_cop" || location == "roomB" ? AudioSource_BackgroundMusic.clip != Hideout : (bool) false)
+        if (location == "intro" || location == "intro1" || location == "intro2" || location == "intro3" || location == "roomA" || location == "roomA_cops" || location == "roomA_die1" || location == "roomA_die2" || location == "roomA_die3" || location == "roomA_phone" || location == "roomA_phone_cop" || location == "roomB" ? AudioSource_BackgroundMusic.clip != Hideout : false)
         {
             AudioSource_BackgroundMusic.volume = 1;
             AudioSource_BackgroundMusic.Stop();
@@ -643,7 +642,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomC" ? AudioSource_BackgroundMusic.clip != HideoutOutside : (bool) false)
+        if (location == "roomC" ? AudioSource_BackgroundMusic.clip != HideoutOutside : false)
         {
             AudioSource_BackgroundMusic.volume = 1;
             AudioSource_BackgroundMusic.Stop();
@@ -652,7 +651,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(true);
         }
-        if (location == "roof_die" || location == "roomD" || location == "roomD1" || location == "roomD2" || location == "roomD3" || location == "roomD4" || location == "roomD5" ? AudioSource_BackgroundMusic.clip != HideoutOutsideNOSHOOT : (bool) false)
+        if (location == "roof_die" || location == "roomD" || location == "roomD1" || location == "roomD2" || location == "roomD3" || location == "roomD4" || location == "roomD5" ? AudioSource_BackgroundMusic.clip != HideoutOutsideNOSHOOT : false)
         {
             AudioSource_BackgroundMusic.Stop();
             AudioSource_BackgroundMusic.clip = HideoutOutsideNOSHOOT;
@@ -686,7 +685,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(true);
         }
-        if (location == "roomE1" || location == "roomE1B" || location == "roomE2" || location == "roomE3" || location == "roomE4" || location == "roomE4_phone" || location == "roomE5" || location == "roomE6" || location == "roomE7" || location == "roomE8" || location == "roomE9" ? AudioSource_BackgroundMusic.clip != Market : (bool) false)
+        if (location == "roomE1" || location == "roomE1B" || location == "roomE2" || location == "roomE3" || location == "roomE4" || location == "roomE4_phone" || location == "roomE5" || location == "roomE6" || location == "roomE7" || location == "roomE8" || location == "roomE9" ? AudioSource_BackgroundMusic.clip != Market : false)
         {
             rainFX_Holder.SetActiveRecursively(true);
             AudioSource_BackgroundMusic.Stop();
@@ -702,7 +701,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomEbisu1" || location == "roomEbisu1B" || location == "roomEbisu2" || location == "roomEbisu3" || location == "roomEbisu4" || location == "roomCapsuleLandingPad" || location == "roomSubway1" || location == "roomSubway2" || location == "roomSubway6" ? AudioSource_BackgroundMusic.clip != AmbienceSounds : (bool) false)
+        if (location == "roomEbisu1" || location == "roomEbisu1B" || location == "roomEbisu2" || location == "roomEbisu3" || location == "roomEbisu4" || location == "roomCapsuleLandingPad" || location == "roomSubway1" || location == "roomSubway2" || location == "roomSubway6" ? AudioSource_BackgroundMusic.clip != AmbienceSounds : false)
         {
             AudioSource_BackgroundMusic3.Stop();
             AudioSource_BackgroundMusic.volume = 0.7f;
@@ -712,7 +711,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomCapsule1" || location == "roomCapsuleDog" || location == "roomCapsuleSarah" ? AudioSource_BackgroundMusic.clip != CapsulesFX : (bool) false)
+        if (location == "roomCapsule1" || location == "roomCapsuleDog" || location == "roomCapsuleSarah" ? AudioSource_BackgroundMusic.clip != CapsulesFX : false)
         {
             AudioSource_BackgroundMusic.Stop();
             AudioSource_BackgroundMusic.clip = CapsulesFX;
@@ -741,7 +740,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomSubway3" || location == "roomSubway3B" || location == "roomSubway3C" || location == "roomSubway4" || location == "roomSubway5" ? AudioSource_BackgroundMusic.clip != HooverCars : (bool) false)
+        if (location == "roomSubway3" || location == "roomSubway3B" || location == "roomSubway3C" || location == "roomSubway4" || location == "roomSubway5" ? AudioSource_BackgroundMusic.clip != HooverCars : false)
         {
             AudioSource_BackgroundMusic3.volume = 0.55f;
             AudioSource_BackgroundMusic3.loop = true;
@@ -781,7 +780,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic2.loop = true;
             AudioSource_BackgroundMusic2.Play();
         }
-        if (location == "roomNeoSushi1" ? AudioSource_BackgroundMusic.clip != NoirStreet : (bool) false)
+        if (location == "roomNeoSushi1" ? AudioSource_BackgroundMusic.clip != NoirStreet : false)
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic3.Stop();
@@ -792,7 +791,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "RoachesDead" || location == "sentryDie" || location == "RoachesDead2" ? AudioSource_BackgroundMusic.clip != Sewers : (bool) false)
+        if (location == "roomNeoSushi2" || location == "roomNeoSushi2B" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "RoachesDead" || location == "sentryDie" || location == "RoachesDead2" ? AudioSource_BackgroundMusic.clip != Sewers : false)
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic3.Stop();
@@ -803,7 +802,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomNeoSushi2" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi5" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "RoachesDead" || location == "sentryDie" || location == "RoachesDead2" ? AudioSource_Misc5.clip != River : (bool) false)
+        if (location == "roomNeoSushi2" || location == "roomNeoSushi3" || location == "roomNeoSushi4" || location == "roomNeoSushi5" || location == "roomNeoSushi6" || location == "roomNeoSushi7" || location == "roomNeoSushi7B" || location == "roomNeoSushi8" || location == "roomNeoSushi9" || location == "gutterDead" || location == "RoachesDead" || location == "sentryDie" || location == "RoachesDead2" ? AudioSource_Misc5.clip != River : false)
         {
             AudioSource_Misc5.volume = 1;
             AudioSource_Misc5.clip = River;
@@ -811,7 +810,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_Misc5.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomNeoSushi5" || location == "roomNeoSushi3" ? AudioSource_BackgroundMusic2.clip != ManHole : (bool) false)
+        if (location == "roomNeoSushi5" || location == "roomNeoSushi3" ? AudioSource_BackgroundMusic2.clip != ManHole : false)
         {
             print((object) AudioSource_BackgroundMusic2.clip);
             AudioSource_BackgroundMusic2.Stop();
@@ -878,7 +877,7 @@ public partial class TextAdventure : MonoBehaviour
         {
             AudioSource_Misc5.volume = 0.8f;
         }
-        if (location == "roomTower1" || location == "roomTower2" || location == "roomTower3" || location == "roomTower4" || location == "roomTower5" || location == "roomTower6" || location == "roomTower7" || location == "roomTower8" || location == "roomTower9" || location == "roomTower10" || location == "roomTower11" ? AudioSource_BackgroundMusic.clip != AmbienceSounds2 : (bool) false)
+        if (location == "roomTower1" || location == "roomTower2" || location == "roomTower3" || location == "roomTower4" || location == "roomTower5" || location == "roomTower6" || location == "roomTower7" || location == "roomTower8" || location == "roomTower9" || location == "roomTower10" || location == "roomTower11" ? AudioSource_BackgroundMusic.clip != AmbienceSounds2 : false)
         {
             AudioSource_Misc5.Stop();
             AudioSource_Misc5.clip = null;
@@ -895,7 +894,7 @@ public partial class TextAdventure : MonoBehaviour
         {
             ResetAllItems();
         }
-        if (location == "roomF" || location == "roomF1" || location == "roomF2" || location == "roomF3" || location == "roomF4" || location == "roomF5" || location == "roomLime" || location == "roomLime1" || location == "roomLime2" || location == "roomLime3" || location == "roomLime4" || location == "roomLime5" || location == "roomLime6" || location == "roomLime7" || location == "roomLime8" ? AudioSource_BackgroundMusic.clip != obey : (bool) false)
+        if (location == "roomF" || location == "roomF1" || location == "roomF2" || location == "roomF3" || location == "roomF4" || location == "roomF5" || location == "roomLime" || location == "roomLime1" || location == "roomLime2" || location == "roomLime3" || location == "roomLime4" || location == "roomLime5" || location == "roomLime6" || location == "roomLime7" || location == "roomLime8" ? AudioSource_BackgroundMusic.clip != obey : false)
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic3.Stop();
@@ -905,7 +904,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomHack1" || location == "roomHack2" ? AudioSource_BackgroundMusic.clip != qrsMatrixSound2 : (bool) false)
+        if (location == "roomHack1" || location == "roomHack2" ? AudioSource_BackgroundMusic.clip != qrsMatrixSound2 : false)
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic3.Stop();
@@ -917,7 +916,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomLime9" ? AudioSource_BackgroundMusic.clip != obeyShootPrev : (bool) false)
+        if (location == "roomLime9" ? AudioSource_BackgroundMusic.clip != obeyShootPrev : false)
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic3.Stop();
@@ -927,7 +926,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic.Play();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if (location == "roomLime10" || location == "roomLime11" || location == "roomLime12" ? AudioSource_BackgroundMusic.clip != obeyShoot : (bool) false)
+        if (location == "roomLime10" || location == "roomLime11" || location == "roomLime12" ? AudioSource_BackgroundMusic.clip != obeyShoot : false)
         {
             AudioSource_BackgroundMusic2.Stop();
             AudioSource_BackgroundMusic3.Stop();
@@ -967,7 +966,7 @@ public partial class TextAdventure : MonoBehaviour
             AudioSource_BackgroundMusic2.clip = phone_tecnoir;
             AudioSource_BackgroundMusic2.Play();
         }
-        if (dead == boo)
+        if (dead)
         {
             AudioSource_BackgroundMusic.Stop();
             AudioSource_BackgroundMusic2.Stop();
@@ -991,7 +990,7 @@ public partial class TextAdventure : MonoBehaviour
             CompareInput();
             rainFX_Holder.SetActiveRecursively(false);
         }
-        if ((location == "roomA_die2" || location == "roomA_die1" || location == "roomA_die3" || location == "roof_die" || location == "LimeDead1" || location == "RoachesDead" || location == "RoachesDead2" || location == "sentryDie" || location == "Pyramid" || location == "gutterDead" ? !deadPlay : (bool) false))
+        if ((location == "roomA_die2" || location == "roomA_die1" || location == "roomA_die3" || location == "roof_die" || location == "LimeDead1" || location == "RoachesDead" || location == "RoachesDead2" || location == "sentryDie" || location == "Pyramid" || location == "gutterDead" ? !deadPlay : false))
         {
             AudioSource_Misc1.PlayOneShot(DeadMeat);
             deadPlay = true;
