@@ -1,6 +1,6 @@
 using Xunit;
 
-// The world's jobs, played by typed commands.
+// The world, played by typed commands.
 public class WorldTests
 {
 	[Fact]
