@@ -442,6 +442,7 @@ yield break;
 		vPod0_Holder.SetActiveRecursively(false);
 		vPod5_Holder.SetActiveRecursively(true);
 		yield return new WaitForSeconds(5);
+		vPod5_Holder.SetActiveRecursively(false);
 		vPod0_Holder.SetActiveRecursively(true);
 	}
 

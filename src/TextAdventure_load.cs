@@ -304,9 +304,9 @@ public partial class TextAdventure : UnityEngine.MonoBehaviour
 				{
 					this.urInt3 = UnityEngine.PlayerPrefs.GetInt("urInt3");
 				}
-				if (UnityEngine.PlayerPrefs.HasKey("rub_bool"))
+				if (UnityEngine.PlayerPrefs.HasKey("RubBool"))
 				{
-					bool toggle = PlayerPrefsX.GetBool("rub_bool");
+					this.rub_bool = PlayerPrefsX.GetBool("RubBool");
 				}
 				if (object.Equals(this.plasmacutter.status, this.plasmacutter.turn_on))
 				{

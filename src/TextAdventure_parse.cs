@@ -402,6 +402,9 @@ public partial class TextAdventure : MonoBehaviour {
 			log = "A symbol of a forgotten tradition. The dance of the Last Samurai Shogun.";
 		}
 		//multi-card
+		else if(location == "roomF1" && input.Contains("multi-card") && (input.Contains("scanners") || input.Contains("scanner")) && CreditCard.Credits < 4){
+			log = "The scanner blinks red. It costs four credits and your multi-card doesn't have them.";
+		}
 		else if(location == "roomF1" && input.Contains("multi-card") && (input.Contains("scanners") || input.Contains("scanner"))){
 			CreditCard.Credits = CreditCard.Credits - 4;
 			this.MultiCard_Sprite.PlayAnim("pay");
@@ -566,11 +569,11 @@ public partial class TextAdventure : MonoBehaviour {
 		}
 		
 		//Unwire if in your Room on your laptop (QRSCODE variable)
-		else if(location == "roomA" && qrscode == 0 && Player.isWired == 0 && Briefcase.isOpen == 0 && location == "roomA" && (input.Contains("unconnect") || input.Contains("unwire") || input.Contains("unplug"))){
+		else if(location == "roomA" && qrscode == 0 && Player.isWired == 0 && Briefcase.isOpen == 0 && location == "roomA" && (input.Contains("unconnect") || input.Contains("disconnect") || input.Contains("unwire") || input.Contains("unplug"))){
 			audio.Stop();
 			log = ".";
 			Player.isWired = 0;
-			log = "You disconnected yourself from the QRS-CODE.";
+			log = "You are already disconnected from the QRS-CODE.";
 			AudioSource_BackgroundMusic.Stop();
 			AudioSource_BackgroundMusic.clip = Hideout;
 			AudioSource_BackgroundMusic.Play();
@@ -789,6 +792,7 @@ public partial class TextAdventure : MonoBehaviour {
 		
 		//enhance
 		else if(location == "QRS-CODE" && input == "[enhance]" && Code.openable == true && (!QRSleft || !QRSright) && Code.isOpen == 0 && Code.works != 0){
+			log = "You travel towards the memory bank to have a better look.";
 			if(!object.Equals(Code.worksDesc, "zoomed")){
 				audio.PlayOneShot(qrsEnhance, 1);
 				Code.status = q3status2[Random.Range(0,q3status2.Length)];
@@ -796,10 +800,10 @@ public partial class TextAdventure : MonoBehaviour {
 			}else if(object.Equals(Code.worksDesc, "zoomed")){
 				log = "You can't enhance this memory bank anymore.";
 			}
-			log = "You travel towards the memory bank to have a better look.";
 		}
 		//enhance the chrome memory bank
 		else if(location == "QRS-CODE" && input == "[enhance]" && Code.openable == true && (!QRSleft || !QRSright) && Code.isOpen == 0 && Code.works == 0){
+			log = "You travel towards the memory bank to have a better look.";
 			if(!object.Equals(Code.worksDesc, "zoomed")){
 				audio.PlayOneShot(qrsEnhance, 1);
 				Code.status = "You smile while seeing the code Lime's client put in here. It is cornered in a dull memory about you brushing your teeth with Rachel besides you. The bright ball of polygons sparkle with fear trying to find a way out.";
@@ -811,7 +815,6 @@ public partial class TextAdventure : MonoBehaviour {
 			}else if(object.Equals(Code.worksDesc, "zoomed")){
 				log = "You can't enhance this memory bank anymore.";
 			}
-			log = "You travel towards the memory bank to have a better look.";
 		}else if(location == "QRS-CODE" && input == "[enhance]"){
 			if(Code.isOpen == 1 && Code.openable == false){
 				log = "You need to grab and unfold a memory bank before you can enhance it.";
@@ -1254,6 +1257,9 @@ public partial class TextAdventure : MonoBehaviour {
 			log = "(The funny octopus cartoon shakes his head)\n\"- No no no! you already paid! how many tickets do you want?\"";
 		}
 		
+		else if(location =="roomSubway1" && TicketMachine.works == 1 && CreditCard.Credits < 60 && (input.Contains("two tickets") || input.Contains("two") || input.Contains("2"))){
+			log = "\"- Sorry, two tickets are 60 Credits and your multi-card doesn't have them.\", says the iTerminal with a very generic voice.";
+		}
 		else if(location =="roomSubway1" && TicketMachine.works == 1){
 			if(input.Contains("two tickets") || input.Contains("two") || input.Contains("2")){
 			CreditCard.Credits = CreditCard.Credits - 60;
@@ -1872,7 +1878,7 @@ public partial class TextAdventure : MonoBehaviour {
 			AudioSource_Misc3.PlayOneShot(Taiko_Ready, 4);
 		}
 		
-		else if(location == "roomNeoSushi9"  && RoomNeoSushi9_exit3.isOpen == 2 && taikoQRS.works == 1 && (input.Contains("plug") || input.Contains("connect") || input.Contains("wire")) && (input.Contains("me") || input.Contains("myself")) && (input.Contains("taiko") || input.Contains("qrs") || input.Contains("taiko-qrs"))){
+		else if(location == "roomNeoSushi9"  && RoomNeoSushi9_exit3.isOpen == 0 && taikoQRS.works == 2 && (input.Contains("plug") || input.Contains("connect") || input.Contains("wire")) && (input.Contains("me") || input.Contains("myself")) && (input.Contains("taiko") || input.Contains("qrs") || input.Contains("taiko-qrs"))){
 			log = "You are already connected to the Taiko-QRS belt.";
 		}
 		
@@ -2117,7 +2123,7 @@ public partial class TextAdventure : MonoBehaviour {
 		}
 		
 		//tube
-		else if(object.Equals(Melina.location, "RoomX") && location == "roomE8" && input.Contains("west") && input.Contains("booth") && input.Contains("use") && input.Contains("multi-card") || input.Contains("west") && input.Contains("booth") && input.Contains("slide") && input.Contains("multi-card") || input.Contains("booth") && input.Contains("slide") && input.Contains("multi-card") || input.Contains("booth") && input.Contains("use") && input.Contains("multi-card")){
+		else if(object.Equals(Melina.location, "RoomX") && location == "roomE8" && (input.Contains("west") && input.Contains("booth") && input.Contains("use") && input.Contains("multi-card") || input.Contains("west") && input.Contains("booth") && input.Contains("slide") && input.Contains("multi-card") || input.Contains("booth") && input.Contains("slide") && input.Contains("multi-card") || input.Contains("booth") && input.Contains("use") && input.Contains("multi-card"))){
 			log = "You can't use your multi-card on an occupied pleasure booth!";
 		}
 		
@@ -2307,7 +2313,7 @@ public partial class TextAdventure : MonoBehaviour {
 			log = "Currently you aren't carrying a C-Gun, so you hold your index and thumb finger in the air and yell bang in frustration.";
 		}else if(input.Contains("shoot") && input.Contains("with c-gun") && object.Equals(Gun.location, Inventory.location)){
 			log = "You move your hand inside your coat and wrap it around the c-gun; but then something in your guts tells you to chill out and think this through.";
-		}else if(input.Contains("shoot") && input.Contains("with taser") && object.Equals(Gun.location, Inventory.location)){
+		}else if(input.Contains("shoot") && input.Contains("with taser") && object.Equals(Taser.location, Inventory.location)){
 			log = "After almost pulling out the Taser from your coat you realize shooting it at this particular moment won't be a good idea.";
 		}else if(input == "take all" || input == "grab all"){
 			foreach(MyItem x in AllMyItems){
@@ -2607,7 +2613,7 @@ public partial class TextAdventure : MonoBehaviour {
 			log = "Flickering stopped. Sorry about that.";
 		}else if(input.Contains("stop") && input.Contains("flickering") || input.Contains("turn") && input.Contains("flickering") && input.Contains("screen") && input.Contains("off") && Flashing == false){
 			log = "It is already turned on";
-		}else if(input.Contains("start") && input.Contains("flickering") || input.Contains("turn") && input.Contains("flickering") && input.Contains("screen") && input.Contains("on") && Flashing == false){
+		}else if((input.Contains("start") && input.Contains("flickering") || input.Contains("turn") && input.Contains("flickering") && input.Contains("screen") && input.Contains("on")) && Flashing == false){
 			Flashing = true;
 			log = "Flickering resumed. Enjoy 1980 all over again!";
 			StartCoroutine (AlphaVariableCoroutine ());

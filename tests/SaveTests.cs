@@ -6,7 +6,7 @@ public class SaveTests
 	public void ASavedGameIsRestoredInALaterRun()
 	{
 		Game game = Game.InRoomA();
-		game.Play("look through window", "take multi-card");
+		game.Play("look through window", "take multi-card", "rub eyes");
 		Assert.Contains("\"restore saved data\"", game.Play("restore"));
 		Assert.Contains(">>Game Saved.", game.Play("save"));
 		game.Play("sayonara");
@@ -16,8 +16,10 @@ public class SaveTests
 		string restored = later.Play("restore saved data");
 		Assert.Contains("[roomA]", restored);
 		Assert.Contains(">>Game Restored.", restored);
-		Assert.Contains("[ Your current score is 40 ]", later.Play("score"));
+		Assert.Contains("[ Your current score is 100 ]", later.Play("score"));
 		Assert.Contains("multi-card", later.Play("i"));
+		later.Play("save");
+		Assert.Contains("RubBool\t1", System.IO.File.ReadAllText(System.Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS")));
 	}
 
 	[Fact]

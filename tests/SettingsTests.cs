@@ -17,6 +17,7 @@ public class SettingsTests
 		Game game = Game.InRoomA();
 		Assert.Contains("Flickering stopped.", game.Play("stop flickering"));
 		Assert.Contains("Flickering resumed.", game.Play("start flickering"));
+		Assert.Contains("It is already turned on", game.Play("start flickering"));
 		Assert.Contains("[ ScanHolder is shown ]", game.output.ToString());
 	}
 

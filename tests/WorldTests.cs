@@ -159,6 +159,19 @@ public class WorldTests
 		Assert.Contains("There is nothing to be read on that.", game.Play("read scotch"));
 		Assert.Contains("Why? it did nothing to you!", game.Play("kick scotch"));
 		Assert.Contains("Not without french fries.", game.Play("drink scotch"));
+		Assert.DoesNotContain("occupied", game.Play("use multi-card on booth"));
+	}
+
+	[Fact]
+	public void TheMultiCardPaysOnlyWhatItsCreditsCover()
+	{
+		Game game = Game.RestoredWith("SaveLocation=roomF1", "Credits=2", "multi-cardlocation=inv");
+		Assert.Contains("your multi-card doesn't have them", game.Play("use multi-card on scanner"));
+		Assert.Contains("[2 Credits.", game.Play("read multi-card"));
+		game = Game.RestoredWith("SaveLocation=roomSubway1", "Credits=10", "multi-cardlocation=inv");
+		game.Play("use multi-card on terminal");
+		Assert.Contains("two tickets are 60 Credits", game.Play("two tickets"));
+		Assert.Contains("[10 Credits.", game.Play("read multi-card"));
 	}
 
 	[Fact]
@@ -229,6 +242,7 @@ public class WorldTests
 		Assert.Contains("[Your New score is 50/1250 ]", roof);
 		Assert.Contains("[ Taser_Holder is shown ]", roof);
 		Assert.Contains("You are currently carrying: \ntaser, \n", game.Play("i"));
+		Assert.Contains("After almost pulling out the Taser", game.Play("climb down", "shoot cop with taser"));
 	}
 
 	[Fact]
@@ -333,6 +347,7 @@ public class WorldTests
 		Game game = Game.InRoomA();
 		game.Play("take blue keycard", "dry keycard", "unlock briefcase with blue keycard", "open briefcase");
 		Assert.Contains("Maybe you need to plug yourself", game.Play("push red button"));
+		Assert.Contains("You are already disconnected", game.Play("disconnect qrs"));
 		Assert.Contains("[Your New score is 80/1250 ]", game.Play("connect qrs"));
 		Assert.Contains("[roomA_qrscode]", game.Play("push red button"));
 		Assert.Contains("You better try to find the passcode", game.Play("disconnect"));
@@ -342,6 +357,7 @@ public class WorldTests
 		Assert.Contains("To unfold, first grab a memory bank.", game.Play("[unfold]"));
 		game.Play("[grab right]", "[unfold]");
 		Assert.Contains("You smile while seeing the code", game.Play("[enhance]"));
+		Assert.Contains("You can't enhance this memory bank anymore.", game.Play("[enhance]"));
 		string copy = game.Play("[give me a hard copy]");
 		Assert.Contains("[roomA]", copy);
 		Assert.Contains("it printed all wrong!", copy);
@@ -357,6 +373,7 @@ public class WorldTests
 		game.Play("open sentry gun");
 		Assert.Contains("(The Taiko-QRS is now wired)", game.Play("connect taiko-qrs to data port"));
 		Assert.Contains("(You plug yourself", game.Play("connect myself to taiko-qrs"));
+		Assert.Contains("You are already connected", game.Play("connect myself to taiko-qrs"));
 		game.Play("turn taiko-qrs on");
 		Assert.Contains("[roomHack1]", game.Play("wait"));
 		Assert.Equal(3f, UnityEngine.GameObject.Find("Cigarette Smoke").renderer.material.color.g);
@@ -368,6 +385,8 @@ public class WorldTests
 		Assert.Contains("(You unlocked the lobby doors)", game.Play("[192.168.28.18=8]"));
 		Assert.Contains("(You unlocked the lab doors)", game.Play("[203.0.113.91=4]"));
 		Assert.Contains("(You unlocked the entrance doors)", game.Play("[203.0.113.21=3]"));
+		game.player.Run(30f);
+		Assert.False(UnityEngine.GameObject.Find("vPod5_Holder").active);
 		for (int i = 0; i < 40 && !game.Screen.Contains("tower's temperature"); i++) game.Play("[swipe right]", "[grab]", "[unfold]", "[enhance]");
 		Assert.Contains("The Core focus its Eye only on you when the temperature begins to drop.", game.Play("[tower temp 7c]"));
 		string warnings = string.Empty;
